@@ -1050,6 +1050,8 @@ namespace BradeVel.Drivers.TORRITIA
             
 			BradeVel.Drivers.TORRITIA.SignalName frm = new BradeVel.Drivers.TORRITIA.SignalName(this);
 			frm.ShowDialog(this.FindForm());
+			// Repaints now, so that the box shows the chosen signal once the dialog closes.
+			this.Refresh();
 
 		}
 
