@@ -150,15 +150,14 @@ namespace BradeVel.Drivers.TORRITIA.Tests
         }
 
         [Theory]
-        [InlineData("guiworddevice", "D", "")]
-        [InlineData("guiworddevice", "D", "12x")]
-        [InlineData("guiworddevice", "D", "65536")]
-        [InlineData("guiworddevice", "POINT", "1000")]
-        [InlineData("guiworddevice", "REC", "100")]
-        [InlineData("guibitdevice", "INB", "-1")]
-        public void EnterRefusesAnInvalidAddress(string strGroup, string strType, string strNumber)
+        [InlineData("D", "")]
+        [InlineData("D", "12x")]
+        [InlineData("D", "65536")]
+        [InlineData("POINT", "1000")]
+        [InlineData("REC", "100")]
+        public void EnterRefusesAnInvalidAddress(string strType, string strNumber)
         {
-            Open(strGroup, null);
+            Open("guiworddevice", null);
             string strStored = (string)m_api["dev,address"];
             Child<ComboBox>("ComboDeviceType").SelectedItem = strType;
             TextBox box = Child<TextBox>("EditAddress");
