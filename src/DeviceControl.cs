@@ -1042,23 +1042,25 @@ namespace BradeVel.Drivers.TORRITIA
 				return;
 			}
 			// Setting SignalFlag makes the Paint handler copy strAddress into the box on every
-			// repaint from now on. SignalFlag is static, so this applies to every instance of the
-			// control.
+			// repaint until the dialog has closed. SignalFlag is static, so this applies to every
+			// instance of the control.
 			SignalFlag = true;
 			strDeviceType = ComboDeviceType.Text;
 			this.strAddress = EditAddress.Text;
             
 			BradeVel.Drivers.TORRITIA.SignalName frm = new BradeVel.Drivers.TORRITIA.SignalName(this);
 			frm.ShowDialog(this.FindForm());
-			// Repaints now, so that the box shows the chosen signal once the dialog closes.
+			// Repaints now, so that the box shows the chosen signal once the dialog closes; later
+			// repaints leave the box as it is edited.
 			this.Refresh();
+			SignalFlag = false;
 
 		}
 
 		private void EditAddress_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			// Repaints overwrite the box with strAddress only after the signal dialog has been
-			// opened at least once.
+			// Repaints overwrite the box with strAddress only while the signal dialog is open and
+			// as it closes.
 			if (SignalFlag == true && this.strAddress != null)
 			{
 				EditAddress.Text = this.strAddress;

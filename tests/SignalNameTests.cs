@@ -72,11 +72,17 @@ namespace BradeVel.Drivers.TORRITIA.Tests
             Assert.Equal(0, iPreselected);
             Assert.Equal("102", box.Text);
 
+            ((Button)m_device.Controls["BtnEnt"]).PerformClick();
+            Assert.Equal("D102", m_api["dev,address"]);
+
             ClickDetails(dialog => Choose(dialog, 1, "bnCancel"));
             Assert.Equal("102", box.Text);
 
-            ((Button)m_device.Controls["BtnEnt"]).PerformClick();
-            Assert.Equal("D102", m_api["dev,address"]);
+            // Later repaints keep what the keypad enters.
+            ((Button)m_device.Controls["BtnClr"]).PerformClick();
+            ((Button)m_device.Controls["Btn5"]).PerformClick();
+            m_device.Refresh();
+            Assert.Equal("5", box.Text);
         }
 
         [Fact]
