@@ -46,7 +46,7 @@ namespace BradeVel.Drivers.TORRITIA
 		public string strDeviceType;
 		public string strAddress;
 		public string strOldAddressValue = "0";
-		public static bool SignalFlag = false;
+		public bool SignalFlag = false;
 		#endregion
 
 		[DllImport("user32.dll")]
@@ -1042,8 +1042,7 @@ namespace BradeVel.Drivers.TORRITIA
 				return;
 			}
 			// Setting SignalFlag makes the Paint handler copy strAddress into the box on every
-			// repaint until the dialog has closed. SignalFlag is static, so this applies to every
-			// instance of the control.
+			// repaint of this control until the dialog has closed.
 			SignalFlag = true;
 			strDeviceType = ComboDeviceType.Text;
 			this.strAddress = EditAddress.Text;
@@ -1059,8 +1058,8 @@ namespace BradeVel.Drivers.TORRITIA
 
 		private void EditAddress_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			// Repaints overwrite the box with strAddress only while the signal dialog is open and
-			// as it closes.
+			// Repaints overwrite the box with strAddress only while this control's signal dialog is
+			// open and as it closes.
 			if (SignalFlag == true && this.strAddress != null)
 			{
 				EditAddress.Text = this.strAddress;

@@ -30,8 +30,9 @@ namespace BradeVel.Drivers.TORRITIA.Tests
             m_form.Dispose();
         }
 
-        // Clicks the details button and hands the modal form that it opens to onOpen.
-        private Form ClickDetails(Action<Form> onOpen)
+        // Clicks the details button (of m_device unless another screen is named) and hands the
+        // modal form that it opens to onOpen.
+        private Form ClickDetails(Action<Form> onOpen, DeviceControl device = null)
         {
             Form opened = null;
             Timer timer = new Timer { Interval = 50 };
@@ -44,7 +45,7 @@ namespace BradeVel.Drivers.TORRITIA.Tests
                 onOpen(opened);
             };
             timer.Start();
-            ((Button)m_device.Controls["bnDetails"]).PerformClick();
+            ((Button)(device ?? m_device).Controls["bnDetails"]).PerformClick();
             timer.Dispose();
             return opened;
         }
@@ -82,6 +83,13 @@ namespace BradeVel.Drivers.TORRITIA.Tests
             ((Button)m_device.Controls["BtnClr"]).PerformClick();
             ((Button)m_device.Controls["Btn5"]).PerformClick();
             m_device.Refresh();
+            Assert.Equal("5", box.Text);
+
+            // So do its repaints while another screen's dialog is open.
+            DeviceControl other = new DeviceControl { m_api = m_api, Group = "guiworddevice", Top = m_device.Bottom };
+            other.UpdateData(false);
+            m_form.Controls.Add(other);
+            ClickDetails(dialog => { m_device.Refresh(); dialog.Close(); }, other);
             Assert.Equal("5", box.Text);
         }
 
