@@ -64,9 +64,7 @@ namespace BradeVel.Drivers.TORRITIA
 
 			m_Tbl = new Hashtable();
 
-            Assembly thisExe;
-			thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-            m_resxString = new System.Resources.ResourceManager("BradeVel.Drivers.TORRITIA.String", thisExe);
+            m_resxString = new System.Resources.ResourceManager("BradeVel.Drivers.TORRITIA.String", Assembly.GetExecutingAssembly());
         }
 
 		/// <summary>
@@ -649,7 +647,7 @@ namespace BradeVel.Drivers.TORRITIA
 		{
 			int nStart = EditAddress.SelectionStart;
 			int nDelCount = EditAddress.SelectionLength;
-			string strAdd = EditAddress.Text.ToString();
+			string strAdd = EditAddress.Text;
 
 			// Backspace with the caret at the start and nothing selected does nothing, so there is
 			// no Remove(-1, 1).
@@ -697,8 +695,7 @@ namespace BradeVel.Drivers.TORRITIA
 
 				// The model is parsed as base-10 text, so "dev,model" must already be set and
 				// numeric before Group is assigned, or this setter throws.
-				string strTmp = (string)m_api["dev,model"];
-				usModel = System.Convert.ToUInt16(strTmp ,(int)10);
+				usModel = System.Convert.ToUInt16((string)m_api["dev,model"], 10);
 				strAddress = (string)m_api["dev,address"];
 
 				// ControlInitialize runs before base.Group is set, so the Group getter still
@@ -815,8 +812,7 @@ namespace BradeVel.Drivers.TORRITIA
 
 			try
 			{
-				object objModel = m_api["dev,model"];
-				ushort usModel = System.Convert.ToUInt16(objModel);
+				ushort usModel = System.Convert.ToUInt16(m_api["dev,model"]);
 				string strAddress;
 				ushort usType;
 				string strData;
@@ -1026,10 +1022,8 @@ namespace BradeVel.Drivers.TORRITIA
 			if ( UpdateData(true) == 0 )
 				UpdateData(false);
 
-			Assembly thisExe;
-			thisExe = System.Reflection.Assembly.GetAssembly(this.GetType());
 			path = String.Format("{0}{1}", 
-				Path.GetDirectoryName(thisExe.Location),
+				Path.GetDirectoryName(this.GetType().Assembly.Location),
 				Path.DirectorySeparatorChar);
 			path += m_resxString.GetString ("SDFDir") + m_resxString.GetString ("SDFFileName");
 			if (!File.Exists(path))
@@ -1225,7 +1219,7 @@ namespace BradeVel.Drivers.TORRITIA
 		{
 			int nStart = EditAddress.SelectionStart ;
 			int nCurCount = EditAddress.SelectionLength;
-			string strEdit = EditAddress.Text.ToString();
+			string strEdit = EditAddress.Text;
 			// A selected range is replaced by the inserted digits, and the caret is placed after
 			// them.
 			if ( nCurCount > 0 )
