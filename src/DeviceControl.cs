@@ -573,7 +573,7 @@ namespace BradeVel.Drivers.TORRITIA
 			this.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("$this.RightToLeft")));
 			this.Size = ((System.Drawing.Size)(resources.GetObject("$this.Size")));
 			this.Load += new System.EventHandler(this.DeviceControl_Load);
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.EditAddress_Paint);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.DeviceControl_Paint);
 			this.ResumeLayout(false);
 
 		}
@@ -647,7 +647,7 @@ namespace BradeVel.Drivers.TORRITIA
 		{
 			int nStart = EditAddress.SelectionStart;
 			int nDelCount = EditAddress.SelectionLength;
-			string strAdd = EditAddress.Text;
+			string strEdit = EditAddress.Text;
 
 			// Backspace with the caret at the start and nothing selected does nothing, so there is
 			// no Remove(-1, 1).
@@ -665,8 +665,8 @@ namespace BradeVel.Drivers.TORRITIA
 				nDelCount = 1;
 				nStart--;
 			}
-			strAdd = strAdd.Remove(nStart, nDelCount);
-			EditAddress.Text = strAdd;
+			strEdit = strEdit.Remove(nStart, nDelCount);
+			EditAddress.Text = strEdit;
 			EditAddress.Select(nStart,0);
 			EditAddress.Focus();			
 		}
@@ -817,7 +817,7 @@ namespace BradeVel.Drivers.TORRITIA
 				ushort usType;
 				string strData;
 				byte[] pby = null;
-				bool b;
+				bool bBit;
 				byte fBit;
 
 				if (bSave) 
@@ -858,9 +858,9 @@ namespace BradeVel.Drivers.TORRITIA
 						}
 					}
 				
-					b = false;
+					bBit = false;
 					if(Group == "guibitdevice")
-						b = true;
+						bBit = true;
 
 					byte[] add = null;
 
@@ -869,11 +869,11 @@ namespace BradeVel.Drivers.TORRITIA
 						|| m_api.StringToDeviceItem(usModel, 
 							strAddress, 
 							ref add, 
-							b)!= 0
+							bBit)!= 0
 						|| m_api.DeviceItemToString(usModel, 
 							add, 
 							ref strAddress, 
-							b)!= 0)
+							bBit)!= 0)
 					{
 						EditAddress.SelectAll();
 						EditAddress.Focus();
@@ -901,23 +901,23 @@ namespace BradeVel.Drivers.TORRITIA
 				{
 					strAddress = (string)m_api["dev,address"];
 
-					b = false;
+					bBit = false;
 					if(Group == "guibitdevice")
-						b = true;
+						bBit = true;
 
 					// Validity of Device address
 					if(strAddress != null 
 						&& m_api.StringToDeviceItem(usModel, 
 						strAddress, 
 						ref pby, 
-						b)== 0) 
+						bBit)== 0) 
 					{
 						// System Device Check 
 						if (Group != "guidsystemdevice" || m_api.IsSystemDeviceItem(pby)) 
 						{
 							m_api.DeviceItemToString(usModel, pby, 
 								ref strAddress, 
-								b);
+								bBit);
 
 							// The device type code is read little-endian from bytes 2 and 3 of the
 							// device item; bytes 0 and 1 are not used here. Example: pby[2]=0x63,
@@ -996,7 +996,7 @@ namespace BradeVel.Drivers.TORRITIA
 						&& m_api.DeviceItemToString(usModel, 
 							pby, 
 							ref strAddress, 
-							b) == 0)
+							bBit) == 0)
 					{
 						m_api["dev,address"] = strAddress;
 						// This recursion runs once with the default address now stored. If that
@@ -1050,7 +1050,7 @@ namespace BradeVel.Drivers.TORRITIA
 
 		}
 
-		private void EditAddress_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void DeviceControl_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			// Repaints overwrite the box with strAddress only while this control's signal dialog is
 			// open and as it closes.
